@@ -200,8 +200,14 @@ namespace RenteZo.ViewModels
 
             StreamWriter fss = new StreamWriter(FileName);
 
-            ser.Serialize(fss, this);
-            fss.Close();
+            try
+            {
+                ser.Serialize(fss, this);
+            }
+            finally
+            {
+                fss.Close();
+            }
             ser = null;
             fss.Dispose();
             fss = null;
@@ -221,12 +227,18 @@ namespace RenteZo.ViewModels
             XmlSerializer ser = new XmlSerializer(result.GetType());
 
             // FileMode.Open throws if the file does not exist.
-            FileStream fss = new FileStream(FileName, FileMode.Open);
+            FileStream fss = new FileStream(FileName, FileMode.Open, FileAccess.Read);
 
-            result = (PresentationViewModel)ser.Deserialize(fss);
+            try
+            {
+                result = (PresentationViewModel)ser.Deserialize(fss);
+            }
+            finally
+            {
+                fss.Dispose();
+            }
 
             ser = null;
-            fss.Dispose();
             fss = null;
             GC.Collect();
 
@@ -758,17 +770,22 @@ namespace RenteZo.ViewModels
 
         /// <summary>
         /// The new page is shown at once through Pages. It is also stored in the list behind the
-        /// current level: _tempPages at home, SelectedPage.Pages below it. That way it reappears
-        /// after navigating away and back. Below home, SelectedPage must be non-null.
+        /// current level: _tempPages at home, SelectedPage.Pages below a Page-type entry, and the
+        /// list the entry sits in for other kinds, which leave the shown list as it is. That way it
+        /// reappears after navigating away and back. Below home, SelectedPage must be non-null.
         /// </summary>
         internal void AddNewPage(PageViewModel.UseAsEnum useas)
         {
             PageViewModel newPage = new PageViewModel(this, useas);
 
             Pages.Add(newPage);
-            if (_isAtHome)
+            if (_isAtHome || (SelectedPage.UseAs != PageViewModel.UseAsEnum.Page && SelectedPage.ParentPage == null))
             {
                 _tempPages.Add(newPage);
+            }
+            else if (SelectedPage.UseAs != PageViewModel.UseAsEnum.Page)
+            {
+                SelectedPage.ParentPage.Pages.Add(newPage);
             }
             else
             {
@@ -787,9 +804,13 @@ namespace RenteZo.ViewModels
             if (page != null)
             {
                 Pages.Remove(page);
-                if (_isAtHome)
+                if (_isAtHome || (SelectedPage.UseAs != PageViewModel.UseAsEnum.Page && SelectedPage.ParentPage == null))
                 {
                     _tempPages.Remove(page);
+                }
+                else if (SelectedPage.UseAs != PageViewModel.UseAsEnum.Page)
+                {
+                    SelectedPage.ParentPage.Pages.Remove(page);
                 }
                 else
                 {
@@ -1699,7 +1720,7 @@ namespace RenteZo.ViewModels
 
         /// <summary>
         /// Returns to the top level using _tempPages. That list is filled at load and by AddNewPage
-        /// and DeletePage while at home. With _tempPages empty only the flag changes; Pages,
+        /// and DeletePage while the home list is shown. With _tempPages empty only the flag changes; Pages,
         /// SelectedPage and the background stay as they were.
         /// </summary>
         internal void GotoHome()
