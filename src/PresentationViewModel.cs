@@ -1720,8 +1720,8 @@ namespace RenteZo.ViewModels
 
         /// <summary>
         /// Returns to the top level using _tempPages. That list is filled at load and by AddNewPage
-        /// and DeletePage while the home list is shown. With _tempPages empty only the flag changes; Pages,
-        /// SelectedPage and the background stay as they were.
+        /// and DeletePage while the home list is shown. With _tempPages empty only the flag
+        /// changes; Pages, SelectedPage and the background stay as they were.
         /// </summary>
         internal void GotoHome()
         {
