@@ -844,13 +844,13 @@ namespace RenteZo.ViewModels
         /// </summary>
         public MenuPosition NavMenuPosition
         {
-            get { return _navMenuPositon; }
+            get { return _navMenuPosition; }
             set
             {
-                if (_navMenuPositon != value)
+                if (_navMenuPosition != value)
                 {
 
-                    _navMenuPositon = value;
+                    _navMenuPosition = value;
                     NotifyPropertyChanged("NavMenuPosition");
                     NotifyPropertyChanged("NavGridRow");
                     NotifyPropertyChanged("NavGridCol");
@@ -868,7 +868,7 @@ namespace RenteZo.ViewModels
             }
         }
 
-        MenuPosition _navMenuPositon;
+        MenuPosition _navMenuPosition;
 
         /// <summary>
         /// The menu spans a full edge of a 3x3 grid. Top is row 0, col 0, column span 3; Bottom is
@@ -942,7 +942,7 @@ namespace RenteZo.ViewModels
         }
 
 
-        #region NavMenuPositonModels
+        #region NavMenuPositionModels
         /// <summary>
         /// Radio-style wrapper. It refuses Top while the thumbs occupy it and ignores false, so
         /// unchecking leaves the position as it is. The other three wrappers follow the same rule.
@@ -1021,7 +1021,7 @@ namespace RenteZo.ViewModels
 
         #endregion
 
-        #region NavMenu Aligment (better can also be evaluated with align props)
+        #region NavMenu Alignment (better can also be evaluated with align props)
 
         public HorizontalAlignment NavHAlignment
         {
@@ -1769,15 +1769,15 @@ namespace RenteZo.ViewModels
         /// Defaults to Right, so it starts apart from the nav menu's default Top. Every derived
         /// thumb property is raised from this setter.
         /// </summary>
-        MenuPosition _thumbPositon=MenuPosition.Right;
+        MenuPosition _thumbPosition=MenuPosition.Right;
         public MenuPosition ThumbPosition
         {
-            get { return _thumbPositon; }
+            get { return _thumbPosition; }
             set
             {
-                if (_thumbPositon != value)
+                if (_thumbPosition != value)
                 {
-                    _thumbPositon = value;
+                    _thumbPosition = value;
                     NotifyPropertyChanged("ThumbPosition");
                     NotifyPropertyChanged("ThumbGridRow");
                     NotifyPropertyChanged("ThumbGridCol");
@@ -1865,7 +1865,7 @@ namespace RenteZo.ViewModels
          }
 
 
-        #region ThumbMenuPositonModels
+        #region ThumbMenuPositionModels
         /// <summary>
         /// Radio-style wrapper. It refuses Top while the nav menu occupies it and ignores false.
         /// The other three wrappers follow the same rule.
