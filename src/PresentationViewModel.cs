@@ -209,7 +209,6 @@ namespace RenteZo.ViewModels
                 fss.Close();
             }
             ser = null;
-            fss.Dispose();
             fss = null;
             GC.Collect();
         }
@@ -217,14 +216,13 @@ namespace RenteZo.ViewModels
         /// <summary>
         /// XmlSerializer builds the instance through the parameterless constructor before applying
         /// the saved values. So field defaults, SlideShow and the CollectionChanged handler are in
-        /// place, and values missing from the file keep those defaults. The first instance here is
-        /// used only for its type.
+        /// place, and values missing from the file keep those defaults.
         /// </summary>
         public static PresentationViewModel DeserializeFromXML(string FileName)
         {
-            PresentationViewModel result = new PresentationViewModel();
+            PresentationViewModel result;
 
-            XmlSerializer ser = new XmlSerializer(result.GetType());
+            XmlSerializer ser = new XmlSerializer(typeof(PresentationViewModel));
 
             // FileMode.Open throws if the file does not exist.
             FileStream fss = new FileStream(FileName, FileMode.Open, FileAccess.Read);
